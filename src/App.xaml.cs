@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace UpdaterTest
+{
+    public partial class App : Application
+    {
+    }
+}
